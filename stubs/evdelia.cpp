@@ -230,3 +230,90 @@ LIST_EXPORTS(CfcFilters, EnumElement)
 LIST_EXPORTS(DefaultModes, EnumElement)
 LIST_EXPORTS(StatusSelectors, EnumElement)
 LIST_EXPORTS(DataSweeps, SweepElement)
+
+// ---- Maps: std::map from an enum's int or a byte to an object ----
+
+template <class K, class V> std::map<K, V>* mapCopy(const std::map<K, V>* other) {
+  return given(other, "other") ? new std::map<K, V>(*other) : nullptr;
+}
+
+template <class K, class V> V* mapGet(std::map<K, V>* self, K key) {
+  auto found = self->find(key);
+  if (found == self->end()) {
+    raise(KeyNotFound, "The given key was not present in the map.");
+    return nullptr;
+  }
+  return &found->second;
+}
+
+template <class K, class V> void mapSet(std::map<K, V>* self, K key, const V* x) {
+  if (given(x, "x")) (*self)[key] = *x;
+}
+
+template <class K, class V> void mapAdd(std::map<K, V>* self, K key, const V* value) {
+  if (!given(value, "value")) return;
+  if (!self->emplace(key, *value).second) raise(Argument, "An item with the same key has already been added.", "key");
+}
+
+// An iterator walks the keys in map order; the wrappers ask for exactly size() keys.
+template <class K, class V> K mapNextKey(std::map<K, V>* self, typename std::map<K, V>::iterator* iterator) {
+  if (*iterator == self->end()) {
+    raise(InvalidOperation, "The iterator is past the end of the map.");
+    return K();
+  }
+  return (*iterator)++->first;
+}
+
+#define MAP_EXPORTS(N, K, V) \
+  typedef std::map<K, V> N; \
+  EXPORT N* new_##N##__SWIG_0() { return new N(); } \
+  EXPORT N* new_##N##__SWIG_1(const N* other) { return mapCopy(other); } \
+  EXPORT void delete_##N(N* self) { delete self; } \
+  EXPORT unsigned N##_size(N* self) { return self->size(); } \
+  EXPORT int N##_empty(N* self) { return self->empty(); } \
+  EXPORT void N##_Clear(N* self) { self->clear(); } \
+  EXPORT V* N##_getitem(N* self, K key) { return mapGet(self, key); } \
+  EXPORT void N##_setitem(N* self, K key, const V* x) { mapSet(self, key, x); } \
+  EXPORT int N##_ContainsKey(N* self, K key) { return self->count(key); } \
+  EXPORT void N##_Add(N* self, K key, const V* value) { mapAdd(self, key, value); } \
+  EXPORT int N##_Remove(N* self, K key) { return self->erase(key); } \
+  EXPORT N::iterator* N##_create_iterator_begin(N* self) { return new N::iterator(self->begin()); } \
+  EXPORT K N##_get_next_key(N* self, N::iterator* iterator) { return mapNextKey(self, iterator); } \
+  EXPORT void N##_destroy_iterator(N*, N::iterator* iterator) { delete iterator; }
+
+// ---- CalCoefficients, ChannelMask, SnCurveSegment ----
+
+struct CalCoefficients {
+  float slope;
+  float offset;
+};
+
+EXPORT CalCoefficients* new_CalCoefficients(float slope, float offset) { return new CalCoefficients{slope, offset}; }
+EXPORT void delete_CalCoefficients(CalCoefficients* self) { delete self; }
+EXPORT float CalCoefficients_slope(CalCoefficients* self) { return self->slope; }
+EXPORT float CalCoefficients_offset(CalCoefficients* self) { return self->offset; }
+
+struct ChannelMask {
+  unsigned short mask;
+};
+
+EXPORT ChannelMask* new_ChannelMask(unsigned short mask) { return new ChannelMask{mask}; }
+EXPORT void delete_ChannelMask(ChannelMask* self) { delete self; }
+EXPORT unsigned short ChannelMask_toMask(ChannelMask* self) { return self->mask; }
+
+struct SnCurveSegment {
+  float m = 0;
+  float logA = 0;
+};
+
+EXPORT SnCurveSegment* new_SnCurveSegment__SWIG_0() { return new SnCurveSegment(); }
+EXPORT SnCurveSegment* new_SnCurveSegment__SWIG_1(float m, float logA) { return new SnCurveSegment{m, logA}; }
+EXPORT void delete_SnCurveSegment(SnCurveSegment* self) { delete self; }
+EXPORT float SnCurveSegment_m__SWIG_0(SnCurveSegment* self) { return self->m; }
+EXPORT void SnCurveSegment_m__SWIG_1(SnCurveSegment* self, float m) { self->m = m; }
+EXPORT float SnCurveSegment_logA__SWIG_0(SnCurveSegment* self) { return self->logA; }
+EXPORT void SnCurveSegment_logA__SWIG_1(SnCurveSegment* self, float logA) { self->logA = logA; }
+
+MAP_EXPORTS(ChannelCalMap, int, CalCoefficients)
+MAP_EXPORTS(DerivedChannelMasks, int, ChannelMask)
+MAP_EXPORTS(SnCurveSegments, unsigned char, SnCurveSegment)
