@@ -317,3 +317,277 @@ EXPORT void SnCurveSegment_logA__SWIG_1(SnCurveSegment* self, float logA) { self
 MAP_EXPORTS(ChannelCalMap, int, CalCoefficients)
 MAP_EXPORTS(DerivedChannelMasks, int, ChannelMask)
 MAP_EXPORTS(SnCurveSegments, unsigned char, SnCurveSegment)
+
+// ---- Value, Bin, Bins, Histogram, HistogramOptions ----
+
+struct Value {
+  float value;
+};
+
+EXPORT Value* new_Value(float value) { return new Value{value}; }
+EXPORT void delete_Value(Value* self) { delete self; }
+EXPORT float Value_asFloat(Value* self) { return self->value; }
+
+struct Bin {
+  Value start;
+  Value end;
+  unsigned count;
+};
+
+EXPORT Bin* new_Bin(const Value* start, const Value* end, unsigned count) {
+  if (!given(start, "start") || !given(end, "end")) return nullptr;
+  return new Bin{*start, *end, count};
+}
+EXPORT void delete_Bin(Bin* self) { delete self; }
+EXPORT Value* Bin_start(Bin* self) { return new Value(self->start); }
+EXPORT Value* Bin_end(Bin* self) { return new Value(self->end); }
+EXPORT unsigned Bin_count(Bin* self) { return self->count; }
+
+typedef ByPointer<Bin> BinElement;
+typedef ListOf<BinElement> Bins;
+
+EXPORT void delete_Bins(Bins* self) { delete self; }
+EXPORT unsigned Bins_size(Bins* self) { return self->size(); }
+EXPORT Bin* Bins_getitem(Bins* self, int index) { return listGet<BinElement>(self, index); }
+
+struct Histogram {
+  Value binsStart;
+  Value binsSize;
+  Bins bins;
+};
+
+EXPORT Histogram* new_Histogram(const Value* binsStart, const Value* binsSize) {
+  if (!given(binsStart, "binsStart") || !given(binsSize, "binsSize")) return nullptr;
+  return new Histogram{*binsStart, *binsSize, Bins()};
+}
+EXPORT void delete_Histogram(Histogram* self) { delete self; }
+EXPORT Value* Histogram_binsStart(Histogram* self) { return new Value(self->binsStart); }
+EXPORT Value* Histogram_binsSize(Histogram* self) { return new Value(self->binsSize); }
+EXPORT Bins* Histogram_bins(Histogram* self) { return new Bins(self->bins); }
+EXPORT void Histogram_addBin(Histogram* self, const Bin* bin) { listAdd<BinElement>(&self->bins, bin); }
+
+struct HistogramOptions {
+  int transmitRate = 0;
+  unsigned short binsStart = 0;
+  unsigned short binsSize = 0;
+};
+
+EXPORT HistogramOptions* new_HistogramOptions() { return new HistogramOptions(); }
+EXPORT void delete_HistogramOptions(HistogramOptions* self) { delete self; }
+EXPORT int HistogramOptions_transmitRate__SWIG_0(HistogramOptions* self) { return self->transmitRate; }
+EXPORT void HistogramOptions_transmitRate__SWIG_1(HistogramOptions* self, int rate) { self->transmitRate = rate; }
+EXPORT unsigned short HistogramOptions_binsStart__SWIG_0(HistogramOptions* self) { return self->binsStart; }
+EXPORT void HistogramOptions_binsStart__SWIG_1(HistogramOptions* self, unsigned short start) { self->binsStart = start; }
+EXPORT unsigned short HistogramOptions_binsSize__SWIG_0(HistogramOptions* self) { return self->binsSize; }
+EXPORT void HistogramOptions_binsSize__SWIG_1(HistogramOptions* self, unsigned short size) { self->binsSize = size; }
+
+// ---- DeviceInfo ----
+
+struct DeviceInfo {
+  std::string description;
+  std::string serial;
+  unsigned baudRate = 0;
+  int connectionType = 0;
+};
+
+// The runtime frees a returned string, so it gets a malloc'd copy.
+static char* returnedString(const std::string& text) { return strdup(text.c_str()); }
+
+EXPORT DeviceInfo* new_DeviceInfo__SWIG_0() { return new DeviceInfo(); }
+EXPORT DeviceInfo* new_DeviceInfo__SWIG_1(const char* description, const char* serial, unsigned baudRate, int type) {
+  return new DeviceInfo{description, serial, baudRate, type};
+}
+EXPORT void delete_DeviceInfo(DeviceInfo* self) { delete self; }
+EXPORT char* DeviceInfo_description(DeviceInfo* self) { return returnedString(self->description); }
+EXPORT char* DeviceInfo_serial(DeviceInfo* self) { return returnedString(self->serial); }
+EXPORT unsigned DeviceInfo_baudRate(DeviceInfo* self) { return self->baudRate; }
+EXPORT int DeviceInfo_connectionType(DeviceInfo* self) { return self->connectionType; }
+
+// ---- Version, NodeInfo ----
+
+struct Version {
+  unsigned major;
+  unsigned minor;
+};
+
+EXPORT Version* new_Version(unsigned major, unsigned minor) { return new Version{major, minor}; }
+EXPORT void delete_Version(Version* self) { delete self; }
+
+struct NodeInfo {
+  Version firmware;
+  int model;
+  int region;
+};
+
+EXPORT NodeInfo* new_NodeInfo(const Version* fw, int model, int region) {
+  return given(fw, "fw") ? new NodeInfo{*fw, model, region} : nullptr;
+}
+EXPORT void delete_NodeInfo(NodeInfo* self) { delete self; }
+
+// ---- OdometerConfiguration ----
+
+struct OdometerConfiguration {
+  int mode = 0;
+  float uncertainty = 0;
+  float scaling = 0;
+};
+
+EXPORT OdometerConfiguration* new_OdometerConfiguration() { return new OdometerConfiguration(); }
+EXPORT void delete_OdometerConfiguration(OdometerConfiguration* self) { delete self; }
+EXPORT int OdometerConfiguration_mode__SWIG_0(OdometerConfiguration* self) { return self->mode; }
+EXPORT void OdometerConfiguration_mode__SWIG_1(OdometerConfiguration* self, int mode) { self->mode = mode; }
+EXPORT float OdometerConfiguration_uncertainty__SWIG_0(OdometerConfiguration* self) { return self->uncertainty; }
+EXPORT void OdometerConfiguration_uncertainty__SWIG_1(OdometerConfiguration* self, float unc) { self->uncertainty = unc; }
+EXPORT float OdometerConfiguration_scaling__SWIG_0(OdometerConfiguration* self) { return self->scaling; }
+EXPORT void OdometerConfiguration_scaling__SWIG_1(OdometerConfiguration* self, float scale) { self->scaling = scale; }
+
+// The encoder's ticks per revolution over the wheel's circumference: ticks per metre.
+EXPORT void OdometerConfiguration_scaling__SWIG_2(OdometerConfiguration* self, float resolution, float radius) {
+  self->scaling = resolution / (2 * M_PI * radius);
+}
+
+// ---- PingResponse, PortInfo ----
+
+// A response not (yet) received: nothing here talks to a node.
+struct PingResponse {
+  bool success = false;
+  short nodeRssi = 0;
+  short baseRssi = 0;
+};
+
+EXPORT PingResponse* new_PingResponse() { return new PingResponse(); }
+EXPORT void delete_PingResponse(PingResponse* self) { delete self; }
+EXPORT int PingResponse_success(PingResponse* self) { return self->success; }
+EXPORT short PingResponse_nodeRssi(PingResponse* self) { return self->nodeRssi; }
+EXPORT short PingResponse_baseRssi(PingResponse* self) { return self->baseRssi; }
+
+struct PortInfo {
+  unsigned bytesWritten = 0;
+  unsigned bytesRead = 0;
+  unsigned overrunsOnWrite = 0;
+  unsigned overrunsOnRead = 0;
+};
+
+EXPORT PortInfo* new_PortInfo() { return new PortInfo(); }
+EXPORT void delete_PortInfo(PortInfo* self) { delete self; }
+EXPORT void PortInfo_bytesWritten_set(PortInfo* self, unsigned value) { self->bytesWritten = value; }
+EXPORT unsigned PortInfo_bytesWritten_get(PortInfo* self) { return self->bytesWritten; }
+EXPORT void PortInfo_bytesRead_set(PortInfo* self, unsigned value) { self->bytesRead = value; }
+EXPORT unsigned PortInfo_bytesRead_get(PortInfo* self) { return self->bytesRead; }
+EXPORT void PortInfo_overrunsOnWrite_set(PortInfo* self, unsigned value) { self->overrunsOnWrite = value; }
+EXPORT unsigned PortInfo_overrunsOnWrite_get(PortInfo* self) { return self->overrunsOnWrite; }
+EXPORT void PortInfo_overrunsOnRead_set(PortInfo* self, unsigned value) { self->overrunsOnRead = value; }
+EXPORT unsigned PortInfo_overrunsOnRead_get(PortInfo* self) { return self->overrunsOnRead; }
+
+// ---- PositionOffset, Position, PositionReferenceConfiguration ----
+
+struct PositionOffset {
+  float x = 0;
+  float y = 0;
+  float z = 0;
+};
+
+EXPORT PositionOffset* new_PositionOffset__SWIG_0() { return new PositionOffset(); }
+EXPORT PositionOffset* new_PositionOffset__SWIG_1(float x, float y, float z) { return new PositionOffset{x, y, z}; }
+EXPORT void delete_PositionOffset(PositionOffset* self) { delete self; }
+EXPORT float PositionOffset_x(PositionOffset* self) { return self->x; }
+EXPORT float PositionOffset_y(PositionOffset* self) { return self->y; }
+EXPORT float PositionOffset_z(PositionOffset* self) { return self->z; }
+
+struct Position {
+  double x = 0;
+  double y = 0;
+  double z = 0;
+};
+
+EXPORT Position* new_Position(double x, double y, double z) { return new Position{x, y, z}; }
+EXPORT void delete_Position(Position* self) { delete self; }
+EXPORT double Position_x(Position* self) { return self->x; }
+EXPORT double Position_y(Position* self) { return self->y; }
+EXPORT double Position_z(Position* self) { return self->z; }
+
+struct PositionReferenceConfiguration {
+  bool autoConfig = false;
+  Position position;
+};
+
+EXPORT PositionReferenceConfiguration* new_PositionReferenceConfiguration() { return new PositionReferenceConfiguration(); }
+EXPORT void delete_PositionReferenceConfiguration(PositionReferenceConfiguration* self) { delete self; }
+EXPORT void PositionReferenceConfiguration_autoConfig_set(PositionReferenceConfiguration* self, int value) { self->autoConfig = value; }
+EXPORT int PositionReferenceConfiguration_autoConfig_get(PositionReferenceConfiguration* self) { return self->autoConfig; }
+EXPORT Position* PositionReferenceConfiguration_position_get(PositionReferenceConfiguration* self) { return &self->position; }
+EXPORT void PositionReferenceConfiguration_position_set(PositionReferenceConfiguration* self, const Position* value) {
+  if (given(value, "value")) self->position = *value;
+}
+
+// ---- TareAxisValues ----
+
+struct TareAxisValues {
+  bool roll;
+  bool pitch;
+  bool yaw;
+};
+
+EXPORT TareAxisValues* new_TareAxisValues(int roll, int pitch, int yaw) { return new TareAxisValues{roll != 0, pitch != 0, yaw != 0}; }
+EXPORT void delete_TareAxisValues(TareAxisValues* self) { delete self; }
+EXPORT void TareAxisValues_tareRollAxis_set(TareAxisValues* self, int value) { self->roll = value; }
+EXPORT int TareAxisValues_tareRollAxis_get(TareAxisValues* self) { return self->roll; }
+EXPORT void TareAxisValues_tarePitchAxis_set(TareAxisValues* self, int value) { self->pitch = value; }
+EXPORT int TareAxisValues_tarePitchAxis_get(TareAxisValues* self) { return self->pitch; }
+EXPORT void TareAxisValues_tareYawAxis_set(TareAxisValues* self, int value) { self->yaw = value; }
+EXPORT int TareAxisValues_tareYawAxis_get(TareAxisValues* self) { return self->yaw; }
+
+// Roll is bit 0, pitch bit 1 and yaw bit 2.
+EXPORT unsigned char TareAxisValues_asUint8(TareAxisValues* self) {
+  return (self->roll ? 1 : 0) | (self->pitch ? 2 : 0) | (self->yaw ? 4 : 0);
+}
+
+// ---- TempSensorOptions ----
+
+// WirelessTypes.TransducerType, in its declaration order.
+enum TransducerType { transducer_thermocouple, transducer_rtd, transducer_thermistor };
+
+struct TempSensorOptions {
+  int transducer;
+  int subtype;  // the ThermocoupleType, RtdType or ThermistorType
+  int rtdWire;
+};
+
+EXPORT TempSensorOptions* TempSensorOptions_Thermocouple(int thermocouple) { return new TempSensorOptions{transducer_thermocouple, thermocouple, 0}; }
+EXPORT TempSensorOptions* TempSensorOptions_RTD(int wire, int rtd) { return new TempSensorOptions{transducer_rtd, rtd, wire}; }
+EXPORT TempSensorOptions* TempSensorOptions_Thermistor(int thermistor) { return new TempSensorOptions{transducer_thermistor, thermistor, 0}; }
+EXPORT void delete_TempSensorOptions(TempSensorOptions* self) { delete self; }
+EXPORT int TempSensorOptions_transducerType(TempSensorOptions* self) { return self->transducer; }
+
+// A subtype is read only from the transducer that has it.
+static bool isTransducer(TempSensorOptions* self, int transducer) {
+  if (self->transducer != transducer) raise(InvalidOperation, "The transducer has no such type.");
+  return self->transducer == transducer;
+}
+
+EXPORT int TempSensorOptions_thermocoupleType(TempSensorOptions* self) { return isTransducer(self, transducer_thermocouple) ? self->subtype : 0; }
+EXPORT int TempSensorOptions_rtdType(TempSensorOptions* self) { return isTransducer(self, transducer_rtd) ? self->subtype : 0; }
+EXPORT int TempSensorOptions_rtdWireType(TempSensorOptions* self) { return isTransducer(self, transducer_rtd) ? self->rtdWire : 0; }
+EXPORT int TempSensorOptions_thermistorType(TempSensorOptions* self) { return isTransducer(self, transducer_thermistor) ? self->subtype : 0; }
+
+// ---- TimeUpdate ----
+
+// The accuracy a time update has when none is given.
+static const float DEFAULT_TIME_ACCURACY = 0;
+
+struct TimeUpdate {
+  double timeOfWeek;
+  unsigned short weekNumber;
+  float timeAccuracy;
+};
+
+EXPORT TimeUpdate* new_TimeUpdate__SWIG_0(double timeOfWeek, unsigned short weekNumber, float timeAccuracy) {
+  return new TimeUpdate{timeOfWeek, weekNumber, timeAccuracy};
+}
+EXPORT TimeUpdate* new_TimeUpdate__SWIG_1(double timeOfWeek, unsigned short weekNumber) {
+  return new TimeUpdate{timeOfWeek, weekNumber, DEFAULT_TIME_ACCURACY};
+}
+EXPORT void delete_TimeUpdate(TimeUpdate* self) { delete self; }
+EXPORT double TimeUpdate_timeOfWeek(TimeUpdate* self) { return self->timeOfWeek; }
+EXPORT unsigned short TimeUpdate_weekNumber(TimeUpdate* self) { return self->weekNumber; }
+EXPORT float TimeUpdate_timeAccuracy(TimeUpdate* self) { return self->timeAccuracy; }
