@@ -3,7 +3,6 @@
 // std::map, so that the managed wrappers can be built and tested. The real library replaces it.
 #include <algorithm>
 #include <cmath>
-#include <cstdlib>
 #include <cstring>
 #include <map>
 #include <string>
