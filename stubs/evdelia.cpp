@@ -101,7 +101,12 @@ static bool notNegative(int value, const char* paramName) {
   return value >= 0;
 }
 
-// index and count must be whole numbers and the range they name must lie inside the list.
+// An insert may go at any index from 0 to the end of the list.
+static bool atInsertPoint(int index, size_t size) {
+  return inList(index, size + 1);
+}
+
+// index and count must not be negative, and the range they name must lie inside the list.
 static bool inRange(int index, int count, size_t size) {
   if (!notNegative(index, "index") || !notNegative(count, "count")) return false;
   if ((size_t)index + count > size) raise(Argument, "Invalid range.");
@@ -136,11 +141,7 @@ template <class P> void listSet(ListOf<P>* self, int index, typename P::In x) {
 }
 
 template <class P> void listInsertRange(ListOf<P>* self, int index, const ListOf<P>* values) {
-  if (!given(values, "values")) return;
-  if (index < 0 || (size_t)index > self->size()) {
-    raise(ArgumentOutOfRange, "Index out of range.", "index");
-    return;
-  }
+  if (!given(values, "values") || !atInsertPoint(index, self->size())) return;
   ListOf<P> items(*values);  // values may be this list itself
   self->insert(self->begin() + index, items.begin(), items.end());
 }
@@ -151,10 +152,7 @@ template <class P> ListOf<P>* listGetRange(ListOf<P>* self, int index, int count
 }
 
 template <class P> void listInsert(ListOf<P>* self, int index, typename P::In x) {
-  if (index < 0 || (size_t)index > self->size())
-    raise(ArgumentOutOfRange, "Index out of range.", "index");
-  else if (P::present(x, "x"))
-    self->insert(self->begin() + index, P::get(x));
+  if (atInsertPoint(index, self->size()) && P::present(x, "x")) self->insert(self->begin() + index, P::get(x));
 }
 
 template <class P> void listRemoveAt(ListOf<P>* self, int index) {
