@@ -147,7 +147,8 @@ public class SnCurveSegments : IDisposable, IDictionary<byte, SnCurveSegment>, S
 
   public bool Contains(KeyValuePair<byte, SnCurveSegment> item)
   {
-    if (this[item.Key] == item.Value) return true;
+    SnCurveSegment stored = this[item.Key];
+    if (item.Value != null && stored.m() == item.Value.m() && stored.logA() == item.Value.logA()) return true;
     return false;
   }
 

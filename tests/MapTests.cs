@@ -65,6 +65,11 @@ public class MapTests {
     Assert.Equal(new[] { 0f, 5f, 3.5f }, array.Select(p => p.Value.m()));
     Assert.True(segments.ContainsKey(2));
     Assert.Equal(3, copy.Count);
+    Assert.True(copy.TryGetValue(1, out SnCurveSegment one));
+    Assert.True(copy.Contains(new KeyValuePair<byte, SnCurveSegment>(1, one)));
+    Assert.False(copy.Contains(new KeyValuePair<byte, SnCurveSegment>(1, new SnCurveSegment(5f, 14f))));
+    Assert.True(copy.Remove(copy.First()));
+    Assert.Equal(new byte[] { 1, 2 }, copy.Keys);
   }
 
   [Fact]
